@@ -21,7 +21,7 @@ namespace PELREVIA
         {
             mPhtoPath = "/d/PELREVIA.html";
             mDefaultAction = "/d/PELREVIA.html";
-            mFlieNameForLog = "PELREVIA";
+            mFileNameForLog = "PELREVIA";
             mUseLog = false;
             List<string> lst = new List<string>();
             // Mirror addresses, kept in this order.

@@ -15,7 +15,7 @@ namespace BaseWebView
     {
         protected string mPhtoPath;
         protected string mDefaultAction;
-        protected string mFlieNameForLog;
+        protected string mFileNameForLog;
         protected bool mUseLog;
         protected List<string> mDefaultUrlList;
         protected string mFirstPage;
