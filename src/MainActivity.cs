@@ -19,7 +19,7 @@ namespace PELREVIA
         /// </summary>
         public MainActivity()
         {
-            mPhtoPath = "/d/PELREVIA.html";
+            mPhotoPath = "/d/PELREVIA.html";
             mDefaultAction = "/d/PELREVIA.html";
             mFileNameForLog = "PELREVIA";
             mUseLog = false;

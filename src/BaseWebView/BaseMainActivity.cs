@@ -13,7 +13,7 @@ namespace BaseWebView
     /// </summary>
     public class BaseMainActivity : Activity
     {
-        protected string mPhtoPath;
+        protected string mPhotoPath;
         protected string mDefaultAction;
         protected string mFileNameForLog;
         protected bool mUseLog;
